@@ -1,0 +1,9 @@
+// Stand-in for the studio's own framework (which can't be had here): only the members the project calls.
+namespace Fennelia.Cartography
+{
+    public enum BindingLocation
+    {
+        Client,
+        Server
+    }
+}

@@ -1,0 +1,10 @@
+// Stand-in for the studio's own framework (which can't be had here): only the members the project calls.
+namespace Fennelia.Cartography
+{
+    public enum ContextIdentifier
+    {
+        Adventure,
+        Battle,
+        AI
+    }
+}
