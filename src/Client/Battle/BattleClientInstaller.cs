@@ -1,6 +1,5 @@
 using Fennelia.Networking.Containment;
 using Fennelia.Pathfinding;
-using Fennelia.Utilities.State;
 using SongsOfConquest.Client.Battle.Facade;
 using SongsOfConquest.Common;
 using SongsOfConquest.Common.Battle;
@@ -14,7 +13,6 @@ using SongsOfConquest.Common.Spells;
 using SongsOfConquest.Regions;
 using SongsOfConquest.Server.Battle;
 using Zenject;
-using Fennelia.Networking.Serialization;
 using Fennelia.Cartography;
 
 namespace SongsOfConquest.Client.Battle

@@ -18,7 +18,7 @@ namespace SongsOfConquest.Common.Battle
 			bool includeEditorAssemblies, IMapEntityManifest mapEntityManifest,
 			BindingLocation bindingLocation)
 		{
-			CartographyContextInstaller.Install(subContainer, bindingLocation, ContextIdentifier.BATTLE, 16);
+			CartographyContextInstaller.Install(subContainer, bindingLocation, ContextIdentifier.Battle, 16);
 
 			// A null manifest is simply not bound, so any manifest must already be available from
 			// a parent container.

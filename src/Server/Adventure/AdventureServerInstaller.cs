@@ -73,7 +73,7 @@ namespace SongsOfConquest.Server.Adventure
 			var gameCriteriaVariableManager = context.GetInstance<IGameCriteriaVariableManager>();
 			container.Bind<IGameCriteriaVariableManager>().FromInstance(gameCriteriaVariableManager).AsCached();
 
-			CartographyContextInstaller.RebindFromContext(container, context, BindingLocation.SERVER, ContextIdentifier.AI);
+			CartographyContextInstaller.RebindFromContext(container, context, BindingLocation.Server, ContextIdentifier.AI);
 
 			var adventureAi = context.GetInstance<IAdventureAi>();
 			container.Bind<IAdventureAi>().FromInstance(adventureAi).AsCached();
@@ -138,7 +138,7 @@ namespace SongsOfConquest.Server.Adventure
 
 			// Created in the outer container rather than copied from the sub-context, and non-lazy
 			// so it exists from install time onward.
-			container.BindInterfacesAndSelfTo<TeamStatisticsCollector>().AsSingle().WithArguments(BindingLocation.SERVER).NonLazy();
+			container.BindInterfacesAndSelfTo<TeamStatisticsCollector>().AsSingle().WithArguments(BindingLocation.Server).NonLazy();
 			SetupCrossContextInstance<IStampApplier>().AsCached();
 			container.BindInterfacesTo<InstantBattleResolver>().AsSingle();
 
@@ -183,7 +183,7 @@ namespace SongsOfConquest.Server.Adventure
 
 			// AI bindings are registered under the AI context id, the same id the outer container
 			// uses when rebinding the AI cache and debuggers.
-			AiInstaller.Install(subContainer, BindingLocation.SERVER, ContextIdentifier.AI, battleActionsSettings, longTermBattleOptionSettings, battleAiDefines);
+			AiInstaller.Install(subContainer, BindingLocation.Server, ContextIdentifier.AI, battleActionsSettings, longTermBattleOptionSettings, battleAiDefines);
 			subContainer.Install<AdventureRegionInstaller>();
 			subContainer.Install<AdventureBacteriaSystemInstaller>();
 
@@ -195,7 +195,7 @@ namespace SongsOfConquest.Server.Adventure
 			subContainer.BindInterfacesAndSelfTo<ServerAutoTriggerController>().AsSingle().NonLazy();
 
 			subContainer.BindInterfacesAndSelfTo<ServerDisconnectHandler>().AsSingle().NonLazy();
-			AdventureCommonInstaller.InstallContext(subContainer, adventureState, includeEditorAssemblies, mapEntityManifest, BindingLocation.SERVER);
+			AdventureCommonInstaller.InstallContext(subContainer, adventureState, includeEditorAssemblies, mapEntityManifest, BindingLocation.Server);
 		}
 
 		/// <summary>

@@ -1,4 +1,3 @@
-using BacteriasOfConquest.Server.Battle;
 using Fennelia.Cartography;
 using Fennelia.Networking;
 using Fennelia.Networking.Containment;

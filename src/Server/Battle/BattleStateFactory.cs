@@ -14,8 +14,6 @@ using SongsOfConquest.Common.Game;
 using SongsOfConquest.Common.Gamestate;
 using SongsOfConquest.Common.Gamestate.Commander;
 using SongsOfConquest.Common.Map;
-using SongsOfConquest.Server.Adventure.Map.Provider;
-using SongsOfConquest.Server.Map;
 using System;
 using System.Collections.Generic;
 using System.Linq;

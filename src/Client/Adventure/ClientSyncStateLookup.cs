@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Client.Adventure
+{
+    public class ClientSyncStateLookup
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Client.Battle
+{
+    public class BattleAchievementsManager
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Client.Battle.Facade
+{
+    public class ClientBattleCommanderFacade
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Client
+{
+    public class ClientArtifactFacade
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Client.Entities
+{
+    public interface IMapEntityView
+    {
+    }
+}

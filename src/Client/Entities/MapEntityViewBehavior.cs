@@ -1,0 +1,9 @@
+using UnityEngine;
+
+namespace SongsOfConquest.Client.Entities
+{
+    public class MapEntityViewBehavior : MonoBehaviour, IMapEntityView
+    {
+        public MapEntityFogReporter FogReporter { get; set; }
+    }
+}

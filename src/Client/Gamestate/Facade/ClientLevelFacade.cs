@@ -1,0 +1,9 @@
+using SongsOfConquest.Common.Gamestate.Facade;
+using SongsOfConquest.Common.Map;
+
+namespace SongsOfConquest.Client.Gamestate.Facade
+{
+    public class ClientLevelFacade : ICommonLevelFacade, IMap, IClientLevelFacade
+    {
+    }
+}

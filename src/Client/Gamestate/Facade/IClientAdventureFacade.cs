@@ -1,0 +1,9 @@
+using SongsOfConquest.Common.Gamestate.Facade;
+
+namespace SongsOfConquest.Client.Gamestate.Facade
+{
+    public interface IClientAdventureFacade : ICommonAdventureFacade
+    {
+        ClientMapEntityFacade MapEntities { get; }
+    }
+}

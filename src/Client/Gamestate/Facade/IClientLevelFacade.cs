@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Client.Gamestate.Facade
+{
+    public interface IClientLevelFacade
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Client.Gamestate.Notification
+{
+    public class HUDActionSignals
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Client.Gamestate
+{
+    public class SelectionHandler
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace SongsOfConquest.Client.Settings
+{
+    public class DebugSettings
+    {
+        public bool DisableBattleAI { get; set; }
+    }
+}

@@ -1,0 +1,7 @@
+namespace SongsOfConquest.Client.Settings
+{
+    public interface IClientSettings
+    {
+        DebugSettings Debug { get; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Common.Ai.Adventure.Analytics
+{
+    public interface IAiAnalyticsEvents
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Common.Ai.Adventure
+{
+    public interface IAiSetup
+    {
+    }
+}

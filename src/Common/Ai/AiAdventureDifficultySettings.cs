@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Common.Ai
+{
+    public class AiAdventureDifficultySettings : IAiAdventureDifficultySettings
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace SongsOfConquest.Common.Ai
+{
+    public enum AiMode
+    {
+        Off,
+        OffForTesting,
+        Normal,
+        FullAutoBattle
+    }
+}

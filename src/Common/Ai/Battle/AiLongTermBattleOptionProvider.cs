@@ -1,0 +1,9 @@
+namespace SongsOfConquest.Common.Ai.Battle
+{
+    public class AiLongTermBattleOptionProvider
+    {
+        public class Settings
+        {
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Common.Ai.Battle
+{
+    public class BattleAiDefines
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Common.Army
+{
+    public class ArmyFactory
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Common.Bacterias
+{
+    public class BacteriaLookup : IBacteriaLookup
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace SongsOfConquest.Common.Battle
+{
+    public static class BattleId
+    {
+        public const int Adventure = 0;
+    }
+}

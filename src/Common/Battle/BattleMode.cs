@@ -1,0 +1,8 @@
+namespace SongsOfConquest.Common.Battle
+{
+    public enum BattleMode
+    {
+        Manual,
+        Instant
+    }
+}

@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Common.Battle.Facade
+{
+    public interface ICommonBattleFacade
+    {
+    }
+}

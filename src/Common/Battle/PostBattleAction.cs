@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Common.Battle
+{
+    public class PostBattleAction
+    {
+    }
+}

@@ -1,0 +1,11 @@
+using SongsOfConquest.Common.Entities;
+using System.Collections.Generic;
+
+namespace SongsOfConquest.Common.Battle.States
+{
+    public interface IBattleState
+    {
+        int Id { get; }
+        List<IMapEntityState> MapEntityStates { get; }
+    }
+}

@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Common.BattleOnly
+{
+    public class BattleOnlyLobbyState
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Common.Chat
+{
+    public class ServerChatSystem
+    {
+    }
+}

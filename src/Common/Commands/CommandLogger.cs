@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Common.Commands
+{
+    public class CommandLogger
+    {
+    }
+}

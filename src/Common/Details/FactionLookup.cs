@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Common.Details
+{
+    public class FactionLookup : IFactionLookup
+    {
+    }
+}

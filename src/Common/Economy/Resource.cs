@@ -1,0 +1,7 @@
+namespace SongsOfConquest.Common.Economy
+{
+    public class Resource
+    {
+        public int Amount { get; set; }
+    }
+}

@@ -1,0 +1,11 @@
+namespace SongsOfConquest.Common.Economy
+{
+    public enum ResourceType
+    {
+        Gold,
+        Wood,
+        Stone,
+        Crystal,
+        Ore
+    }
+}

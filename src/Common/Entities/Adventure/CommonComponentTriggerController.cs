@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Common.Entities.Adventure
+{
+    public class CommonComponentTriggerController : ICommonComponentTriggerController
+    {
+    }
+}

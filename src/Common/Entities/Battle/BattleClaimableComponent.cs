@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Common.Entities.Battle
+{
+    public class BattleClaimableComponent : ComponentBlueprint
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Common.Entities
+{
+    public abstract class ComponentBlueprint
+    {
+    }
+}

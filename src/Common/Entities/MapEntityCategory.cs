@@ -1,0 +1,9 @@
+namespace SongsOfConquest.Common.Entities
+{
+    public enum MapEntityCategory
+    {
+        Building,
+        Pickup,
+        UI
+    }
+}

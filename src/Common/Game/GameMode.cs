@@ -1,0 +1,8 @@
+namespace SongsOfConquest.Common.Game
+{
+    public enum GameMode
+    {
+        Adventure,
+        BattleOnly
+    }
+}

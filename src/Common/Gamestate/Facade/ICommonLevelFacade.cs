@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Common.Gamestate.Facade
+{
+    public interface ICommonLevelFacade
+    {
+    }
+}

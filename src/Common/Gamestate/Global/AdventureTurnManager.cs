@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Common.Gamestate.Global
+{
+    public class AdventureTurnManager
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Common.Gamestate
+{
+    public interface IArtifactInventory
+    {
+    }
+}

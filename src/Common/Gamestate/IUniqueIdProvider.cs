@@ -1,0 +1,7 @@
+namespace SongsOfConquest.Common.Gamestate
+{
+    public interface IUniqueIdProvider
+    {
+        int GenerateUniqueId();
+    }
+}

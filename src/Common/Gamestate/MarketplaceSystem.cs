@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Common.Gamestate
+{
+    public class MarketplaceSystem : IMarketplaceSystem
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Common.Lobby
+{
+    public class LobbyState
+    {
+    }
+}

@@ -1,0 +1,10 @@
+namespace SongsOfConquest.Common.Logging
+{
+    public enum LogCategory
+    {
+        General,
+        Battle,
+        BattleAuras,
+        AbilityHandler
+    }
+}

@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Common.Map
+{
+    public class BattleMapProvider
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Common.Map.Cache
+{
+    public interface IAdventureMapEntityCache : IMapEntityMapCache
+    {
+    }
+}

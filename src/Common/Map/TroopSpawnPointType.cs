@@ -1,0 +1,8 @@
+namespace SongsOfConquest.Common.Map
+{
+    public enum TroopSpawnPointType
+    {
+        Battle,
+        Siege
+    }
+}

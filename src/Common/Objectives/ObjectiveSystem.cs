@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Common.Objectives
+{
+    public class ObjectiveSystem
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Common.Spells
+{
+    public class CommonSpellHandler : ICommonSpellHandler
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Common.Spells
+{
+    public interface ICommonSpellHandler
+    {
+    }
+}

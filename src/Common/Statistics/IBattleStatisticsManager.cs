@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Common.Statistics
+{
+    public interface IBattleStatisticsManager
+    {
+    }
+}

@@ -1,0 +1,7 @@
+namespace SongsOfConquest
+{
+    public interface ILog
+    {
+        void Warning(string message);
+    }
+}

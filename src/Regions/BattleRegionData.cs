@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Regions
+{
+    public class BattleRegionData
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Regions
+{
+    public class RegionManager<T> : IRegionManager<T>
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using SongsOfConquest.Common.Entities.Adventure;
+
+namespace SongsOfConquest.Server.Adventure
+{
+    public interface IServerComponentTriggerController : ICommonComponentTriggerController
+    {
+    }
+}

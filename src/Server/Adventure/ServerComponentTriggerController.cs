@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Server.Adventure
+{
+    public class ServerComponentTriggerController : IServerComponentTriggerController
+    {
+    }
+}

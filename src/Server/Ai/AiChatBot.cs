@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Server.Ai
+{
+    public class AiChatBot
+    {
+    }
+}

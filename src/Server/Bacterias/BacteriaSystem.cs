@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Server.Bacterias
+{
+    public class BacteriaSystem : IBacteriaSystem
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using SongsOfConquest.Server.ServerSystem;
+
+namespace SongsOfConquest.Server.Battle
+{
+    public class BattleTriggerSystem : ITriggerSystem
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Server.Battle.Facade
+{
+    public class ServerBattleQueueFacade
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Server.Battle
+{
+    public class ZoneOfControlTriggerSystem
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Server.Game
+{
+    public class LoseConditionEvaluator
+    {
+    }
+}

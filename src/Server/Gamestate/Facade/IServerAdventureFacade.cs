@@ -1,0 +1,8 @@
+using SongsOfConquest.Common.Gamestate.Facade;
+
+namespace SongsOfConquest.Server.Gamestate.Facade
+{
+    public interface IServerAdventureFacade : ICommonAdventureFacade
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Server.Gamestate.Facade
+{
+    public interface IServerLevelFacade
+    {
+    }
+}

@@ -1,0 +1,12 @@
+namespace SongsOfConquest.Server.Gamestate
+{
+    public class RazeTownStateReactiveSystem
+    {
+        private readonly int _order;
+
+        public RazeTownStateReactiveSystem(int order)
+        {
+            _order = order;
+        }
+    }
+}

@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Server.Lobby
+{
+    public class ServerBattleOnlyLobbyFacade
+    {
+    }
+}

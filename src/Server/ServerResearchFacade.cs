@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Server
+{
+    public class ServerResearchFacade
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Server.ServerSystem
+{
+    public interface ITriggerSystem
+    {
+    }
+}

@@ -1,0 +1,8 @@
+using SongsOfConquest.Common.Spells;
+
+namespace SongsOfConquest.Server.Spells
+{
+    public interface IServerSpellHandler : ICommonSpellHandler
+    {
+    }
+}

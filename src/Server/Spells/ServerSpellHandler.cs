@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Server.Spells
+{
+    public class ServerSpellHandler : IServerSpellHandler
+    {
+    }
+}

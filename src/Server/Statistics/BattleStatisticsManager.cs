@@ -1,0 +1,8 @@
+using SongsOfConquest.Common.Statistics;
+
+namespace SongsOfConquest.Server.Statistics
+{
+    public class BattleStatisticsManager : IBattleStatisticsManager
+    {
+    }
+}

@@ -1,0 +1,6 @@
+namespace SongsOfConquest.Utilities
+{
+    public class GameSessionTimeRetriever
+    {
+    }
+}
