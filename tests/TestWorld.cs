@@ -29,9 +29,9 @@ namespace SongsOfConquest.Tests
             return manifest;
         }
 
-        public static void InstallServer(DiContainer container)
+        public static void InstallServer(DiContainer container, MapEntityManifest battleManifest = null)
         {
-            new ServerInstaller(new MapEntityManifest(), CreateBattleManifest(), new AiBattleActionsProvider.Settings(),
+            new ServerInstaller(new MapEntityManifest(), battleManifest ?? CreateBattleManifest(), new AiBattleActionsProvider.Settings(),
                 new AiLongTermBattleOptionProvider.Settings(), new BattleAiDefines()).Install(container, false);
             container.ResolveRoots();
         }
