@@ -40,7 +40,7 @@ namespace SongsOfConquest.Tests
             _scene.Bind<EditorViews>().AsSingle();
         }
 
-        public void Warning(string message)
+        void ILog.Warning(string message)
         {
             _warnings.Add(message);
         }
