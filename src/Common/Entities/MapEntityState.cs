@@ -21,7 +21,8 @@ namespace SongsOfConquest.Common.Entities
 
         public T GetComponentData<T>() where T : class
         {
-            return ComponentData.OfType<T>().FirstOrDefault();
+            TryGetComponentData(out T data);
+            return data;
         }
     }
 }
