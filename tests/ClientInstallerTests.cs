@@ -64,6 +64,7 @@ namespace SongsOfConquest.Tests
             Assert.Same(container.Resolve<ICommonBattleFacade>(), container.Resolve<IClientBattleFacade>());
             Assert.Same(entity, container.Resolve<IClientBattleFacade>().MapEntities.Get(3));
             Assert.Same(container.ResolveId<IBattleCacheManager>(ContextIdentifier.Battle), container.ResolveId<ICacheManager>(ContextIdentifier.Battle));
+            Assert.Same(container.ResolveId<IBattleCacheManager>(ContextIdentifier.Battle), container.ResolveId<IPathfinderCacheProvider>(ContextIdentifier.Battle));
             Assert.Same(container.ResolveId<IMapEntityMapCache>(ContextIdentifier.Battle), container.ResolveId<IBattleMapEntityCache>(ContextIdentifier.Battle));
             Assert.NotNull(container.Resolve<ICommonSpellHandler>());
             Assert.NotNull(container.Resolve<ITroopAbilityUtility>());

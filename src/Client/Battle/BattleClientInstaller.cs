@@ -53,16 +53,15 @@ namespace SongsOfConquest.Client.Battle
             ITroopAbilityUtility troopAbilityUtility = context.GetInstance<ITroopAbilityUtility>();
             container.Bind<ITroopAbilityUtility>().FromInstance(troopAbilityUtility).AsSingle();
 
-            // The pathfinder cache is bound twice under the Battle id: here from
-            // IPathfinderCacheProvider and below from the cache manager; with AsCached, both
-            // bindings coexist.
+            // The pathfinder cache is bound once under the Battle id, here from
+            // IPathfinderCacheProvider, which the context answers with the cache manager below.
             IPathfinderCacheProvider pathfinderCache = context.GetInstance<IPathfinderCacheProvider>();
             container.Bind<IPathfinderCacheProvider>().WithId(ContextIdentifier.Battle).FromInstance(pathfinderCache).AsCached();
 
             IBattleCacheManager cacheManager = context.GetInstance<IBattleCacheManager>();
-            // One cache manager instance answers for three interfaces under the Battle id, keeping
+            // One cache manager instance answers for two interfaces under the Battle id, keeping
             // battle cache clearing and pathfinder lookups on the same data.
-            container.Bind(new System.Type[] { typeof(IBattleCacheManager), typeof(ICacheManager), typeof(IPathfinderCacheProvider) }).WithId(ContextIdentifier.Battle).FromInstance(cacheManager).AsCached();
+            container.Bind(new System.Type[] { typeof(IBattleCacheManager), typeof(ICacheManager) }).WithId(ContextIdentifier.Battle).FromInstance(cacheManager).AsCached();
 
             var mapEntityCache = context.GetInstance<IMapEntityMapCache>();
             container.Bind(new System.Type[] { typeof(IMapEntityMapCache), typeof(IBattleMapEntityCache) }).WithId(ContextIdentifier.Battle).FromInstance(mapEntityCache).AsCached();
