@@ -93,10 +93,10 @@ namespace SongsOfConquest.Client.Entities
         /// Creates the GameObject for one map entity; it always returns a MapEntityViewBehavior,
         /// even when nothing visible is built.
         /// </summary>
-        IMapEntityView CreateAndInstallEntity(DiContainer container, int entityId, ushort id, Vector2Int point)
+        IMapEntityView CreateAndInstallEntity(DiContainer container, int entityId, ushort blueprintId, Vector2Int point)
         {
             // get blueprint
-            IMapEntityBlueprint blueprint = _manifest.GetBlueprint(id);
+            IMapEntityBlueprint blueprint = _manifest.GetBlueprint(blueprintId);
             // The editor prefab variant is used only in the level editor, never in the main menu.
             ViewComponent.ViewType viewType = (_isLevelEditor && !_isMainMenu) ? ViewComponent.ViewType.Editor : ViewComponent.ViewType.Game;
 
@@ -220,7 +220,7 @@ namespace SongsOfConquest.Client.Entities
             var renderArray = go.GetComponentsInChildren<SpriteRenderer>();
 
             var randomR = UnityEngine.Random.Range(0f, 1f);
-            var randomB = UnityEngine.Random.Range(0f, 1f);
+            var randomG = UnityEngine.Random.Range(0f, 1f);
 
             for (var i = 0; i < renderArray.Length; i++)
             {
@@ -228,7 +228,7 @@ namespace SongsOfConquest.Client.Entities
 
                 if(childRender.sharedMaterial.name.Contains("Pickup"))
                 {
-                    childRender.color = new UnityEngine.Color(randomR, randomB, 1, childRender.color.a);
+                    childRender.color = new UnityEngine.Color(randomR, randomG, 1, childRender.color.a);
                 }
             }
         }

@@ -145,8 +145,8 @@ namespace SongsOfConquest.Server.Adventure
 			// Called after the sub-context is built because it reads instances from that context.
 			ObjectiveInstaller.RebindFromContext(context, container);
 
-			var ai = context.GetInstance<IAiAdventureDifficultySettings>();
-			container.Bind<IAiAdventureDifficultySettings>().FromInstance(ai).AsCached();
+			var aiDifficultySettings = context.GetInstance<IAiAdventureDifficultySettings>();
+			container.Bind<IAiAdventureDifficultySettings>().FromInstance(aiDifficultySettings).AsCached();
 		}
 
 		/// <summary>

@@ -306,7 +306,7 @@ namespace SongsOfConquest.Server.Battle
         /// </summary>
         private static IResearchState CreateBattleResearch(IResearchState research, IUniqueIdProvider idGenerator)
         {
-            var battleArtifact = new ResearchState(research.Id, research.Scope, research.Type)
+            var battleResearch = new ResearchState(research.Id, research.Scope, research.Type)
             {
                 OwnerId = research.OwnerId,
                 IsEnabled = research.IsEnabled,
@@ -316,10 +316,10 @@ namespace SongsOfConquest.Server.Battle
 
             for (var i = 0; i < research.Bacterias.Count; ++i)
             {
-                battleArtifact.Bacterias.Add(research.Bacterias[i].Copy(idGenerator.GenerateUniqueId()));
+                battleResearch.Bacterias.Add(research.Bacterias[i].Copy(idGenerator.GenerateUniqueId()));
             }
 
-            return battleArtifact;
+            return battleResearch;
         }
         
         /// <summary>
