@@ -45,10 +45,10 @@ namespace SongsOfConquest.Client.Battle
             // The facade is fetched as IClientBattleFacade but exposed under both interfaces, so
             // both resolve to the same object.
             ICommonBattleFacade facade = context.GetInstance<IClientBattleFacade>();
-            container.Bind(new System.Type[] { typeof(ICommonBattleFacade), typeof(IClientBattleFacade) }).FromInstance(facade).AsSingle();
+            container.Bind(typeof(ICommonBattleFacade), typeof(IClientBattleFacade)).FromInstance(facade).AsSingle();
 
             ICommonSpellHandler spellHandler = context.GetInstance<ICommonSpellHandler>();
-            container.Bind(new System.Type[] { typeof(ICommonSpellHandler) }).FromInstance(spellHandler).AsSingle();
+            container.Bind(typeof(ICommonSpellHandler)).FromInstance(spellHandler).AsSingle();
 
             ITroopAbilityUtility troopAbilityUtility = context.GetInstance<ITroopAbilityUtility>();
             container.Bind<ITroopAbilityUtility>().FromInstance(troopAbilityUtility).AsSingle();
@@ -61,10 +61,10 @@ namespace SongsOfConquest.Client.Battle
             IBattleCacheManager cacheManager = context.GetInstance<IBattleCacheManager>();
             // One cache manager instance answers for two interfaces under the Battle id, keeping
             // battle cache clearing and pathfinder lookups on the same data.
-            container.Bind(new System.Type[] { typeof(IBattleCacheManager), typeof(ICacheManager) }).WithId(ContextIdentifier.Battle).FromInstance(cacheManager).AsCached();
+            container.Bind(typeof(IBattleCacheManager), typeof(ICacheManager)).WithId(ContextIdentifier.Battle).FromInstance(cacheManager).AsCached();
 
             var mapEntityCache = context.GetInstance<IMapEntityMapCache>();
-            container.Bind(new System.Type[] { typeof(IMapEntityMapCache), typeof(IBattleMapEntityCache) }).WithId(ContextIdentifier.Battle).FromInstance(mapEntityCache).AsCached();
+            container.Bind(typeof(IMapEntityMapCache), typeof(IBattleMapEntityCache)).WithId(ContextIdentifier.Battle).FromInstance(mapEntityCache).AsCached();
 
             var battleRegionManager = context.GetInstance<IRegionManager<BattleRegionData>>();
             container.Bind<IRegionManager<BattleRegionData>>().FromInstance(battleRegionManager).AsSingle();

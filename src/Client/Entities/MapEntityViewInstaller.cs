@@ -103,7 +103,7 @@ namespace SongsOfConquest.Client.Entities
             // determine pos offset (adding by -0.5f will position on center of cell)
             float3 offset = blueprint.Category == MapEntityCategory.UI ? float3.zero : new float3(-0.5f, 0.01f, -0.5f);
 
-            Vector3 position = (Vector3)(_converter.PointToWorld(new int2(point.x, point.y), -1 ) + offset);
+            Vector3 position = _converter.PointToWorld(new int2(point.x, point.y), -1 ) + offset;
 
             // In the level editor every entity is shown, but the main menu overrides this and
             // shows only in-game visible ones.

@@ -37,7 +37,7 @@ namespace SongsOfConquest.Server.Battle
             {
                 // The state is created and added to the adventure's battle list before any system
                 // is bound, so every system in this container resolves this same instance.
-                BattleState battleState = new BattleState(0);
+                BattleState battleState = new BattleState(BattleId.Adventure);
                 adventureState.Battles.Add(battleState);
                 
                 // Binding from the instance rather than letting the container construct it keeps
