@@ -169,8 +169,8 @@ namespace SongsOfConquest.Server.Battle
             // Only the map's own entities get the defender as owner here. Surrogates added after
             // this keep the team set in CreateMapEntitySurrogates.
             SetMapEntityOwners(battleState, defaultMapEntities, defendingTeam);
-						
-						var attackerSurrogateMapEntities = CreateMapEntitySurrogates(_battleFacade, attackingMapEntities, battleState, attackingTeam.Id);
+
+            var attackerSurrogateMapEntities = CreateMapEntitySurrogates(_battleFacade, attackingMapEntities, battleState, attackingTeam.Id);
             for (var i = 0; i < attackerSurrogateMapEntities.Length; ++i)
             {
                 battleState.MapEntityStates.Add(attackerSurrogateMapEntities[i]);
